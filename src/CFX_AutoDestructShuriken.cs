@@ -1,0 +1,30 @@
+using UnityEngine;
+using System.Collections;
+
+[RequireComponent(typeof(ParticleSystem))]
+public class CFX_AutoDestructShuriken : MonoBehaviour
+{
+	public bool OnlyDeactivate;
+
+	void OnEnable()
+	{
+		StartCoroutine("CheckIfAlive");	
+	}
+	
+	IEnumerator CheckIfAlive ()
+	{
+		// Polls every half second rather than every frame; IsAlive(true) also counts child
+		// systems.
+		while(true) {
+			yield return new WaitForSeconds(0.5f);
+			if(!GetComponent<ParticleSystem>().IsAlive(true))
+			{
+				if(OnlyDeactivate)
+					this.gameObject.SetActive(false);
+				else
+					GameObject.Destroy(this.gameObject);
+				break;
+			}
+		}
+	}
+}

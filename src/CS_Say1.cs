@@ -1,0 +1,49 @@
+using UnityEngine;
+
+/// <summary>
+/// Reacts when the bubble lands on the saucer for number 1, moving to the prompt spot and starting
+/// the count.
+/// </summary>
+public class CS_Say1 : MonoBehaviour
+{
+    public Transform HowmanyLocation;
+    AudioSource audio1;
+    AudioSource audio2;
+    void Start()
+    {
+        AudioSource[] audios = GetComponents<AudioSource>();
+        audio1 = audios[0];
+        audio2 = audios[1];
+    }
+    void Update()
+    {
+        if (CS_GlobalMatchGame.gSaucerState == 5 && CS_GlobalMatchGame.gNumber == 1 && CS_GlobalMatchGame.gCountNumber == 0)
+        {
+            audio2.Play();
+            transform.position = HowmanyLocation.transform.position;
+            // State 3 is overwritten in the same frame, so only state 6 is ever seen by other
+            // scripts.
+            CS_GlobalMatchGame.gSaucerState = 3;
+            audio1.Play();
+            CS_GlobalMatchGame.gSaucerState = 6;
+        }
+        // This runs every frame while the state stays 6, so StartCounting may be queued more than
+        // once before it changes the state.
+        if (CS_GlobalMatchGame.gSaucerState == 6)
+        {
+            Invoke("StartCounting", 1f);
+        }
+        if (CS_GlobalMatchGame.gPlateState == 1)
+        {
+            gameObject.transform.position = new Vector3(26.34f, -1.48f, 0f);
+        }
+    }
+    /// <summary>
+    /// Count 1 with state 7 begins spoken counting from one.
+    /// </summary>
+    void StartCounting()
+    {
+        CS_GlobalMatchGame.gCountNumber = 1;
+        CS_GlobalMatchGame.gSaucerState = 7;
+    }
+}

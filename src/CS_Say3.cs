@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// Same flow as the other Say scripts, keyed to number 3.
+/// </summary>
+public class CS_Say3 : MonoBehaviour
+{
+    public Transform HowmanyLocation;
+    AudioSource audio1;
+    AudioSource audio2;
+    void Start()
+    {
+        AudioSource[] audios = GetComponents<AudioSource>();
+        audio1 = audios[0];
+        audio2 = audios[1];
+    }
+    void Update()
+    {
+        if (CS_GlobalMatchGame.gSaucerState == 5 && CS_GlobalMatchGame.gNumber == 3 && CS_GlobalMatchGame.gCountNumber == 0)
+        {
+            audio2.Play();
+            transform.position = HowmanyLocation.transform.position;
+            CS_GlobalMatchGame.gSaucerState = 3;
+            audio1.Play();
+            CS_GlobalMatchGame.gSaucerState = 6;
+        }
+        // Queues a call on every frame in state 6 until StartCounting moves the state on, so
+        // several calls can run.
+        if (CS_GlobalMatchGame.gSaucerState == 6)
+        {
+            Invoke("StartCounting", 1f);
+        }
+        if (CS_GlobalMatchGame.gPlateState == 1)
+        {
+            gameObject.transform.position = new Vector3(26.34f, -1.48f, 0f);
+        }
+    }
+    void StartCounting()
+    {
+        CS_GlobalMatchGame.gCountNumber = 1;
+        CS_GlobalMatchGame.gSaucerState = 7;
+    }
+}

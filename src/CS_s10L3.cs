@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// Lights after 1 second when the count is 3 and moves it to 4.
+/// </summary>
+public class CS_s10L3 : MonoBehaviour {
+
+    SpriteRenderer sr;
+    AudioSource audio1;
+    int pCondition;
+
+    void Start () {
+        sr = GetComponent<SpriteRenderer>();
+        sr.enabled = false;
+
+        AudioSource[] allMyAudioSources = GetComponents<AudioSource>();
+        audio1 = allMyAudioSources[0];
+
+        pCondition = 0;
+    }
+
+    void Update () {
+        // Unlike its sibling LEDs, the reset to 0 is only seen while gNumber is 10.
+        if (CS_GlobalMatchGame.gNumber == 10) {
+
+            if (CS_GlobalMatchGame.gCountNumber == 3 && pCondition == 0) {
+                Invoke("count", 1f);
+                pCondition = 1;
+            }
+
+            if (CS_GlobalMatchGame.gCountNumber == 0) {
+                sr.enabled = false;
+                pCondition = 0;
+            }
+        }
+    }
+
+    void count() {
+        audio1.Play();
+        sr.enabled = true;
+        CS_GlobalMatchGame.gCountNumber = 4;        
+    }
+}

@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Lights after 1 second when the count is 5 and moves it to 6.
+/// </summary>
+public class CS_s10L5 : MonoBehaviour {
+
+    SpriteRenderer sr;
+    AudioSource audio1;
+    int pCondition;
+
+    void Start () {
+        sr = GetComponent<SpriteRenderer>();
+        sr.enabled = false;
+
+        AudioSource[] allMyAudioSources = GetComponents<AudioSource>();
+        audio1 = allMyAudioSources[0];
+
+        pCondition = 0;
+    }
+
+    void Update () {
+		
+        // pCondition keeps Invoke from being queued again while the 1-second delay runs.
+        if (CS_GlobalMatchGame.gNumber == 10 && CS_GlobalMatchGame.gCountNumber == 5 && pCondition == 0) {
+            Invoke("count",1f);
+            pCondition = 1;
+        }
+
+        if (CS_GlobalMatchGame.gCountNumber == 0) {
+            sr.enabled = false;
+            pCondition = 0;
+        }
+    }
+
+    void count() {
+        audio1.Play();
+        sr.enabled = true;
+        CS_GlobalMatchGame.gCountNumber = 6;
+    }
+}
