@@ -27,7 +27,7 @@ public class Game : MonoBehaviour {
 		playButton.gameObject.SetActive (false);
 		Congratulation.gameObject.SetActive (false);
 
-		globalCS.gMemoryBestTime = PlayerPrefs.GetInt("MemoryBestTimeSYTAREX2");
+		globalCS.gMemoryBestTime = PlayerPrefs.GetInt("MemoryBestTimeICC2");
 		CS_MemoryGlobals.gMemoryHelpPlateState = 2;
 
 		grid.fill ();
@@ -88,7 +88,7 @@ public class Game : MonoBehaviour {
             audio.playAllFound ();
             Congratulation.gameObject.SetActive (true);
             globalCS.gMemoryBestTime = TimeCounterCS.OutputSec;
-            PlayerPrefs.SetInt("MemoryBestTimeSYTAREX2", globalCS.gMemoryBestTime);
+            PlayerPrefs.SetInt("MemoryBestTimeICC2", globalCS.gMemoryBestTime);
         }
 
         globalCS.startTimer = 2;
