@@ -12,7 +12,7 @@ public class Fader : MonoBehaviour
 {
 	static Fader instance;
 
-	public FadeState state = FadeState.Stop;
+	private FadeState state = FadeState.Stop;
 
 	// Each step is an action and the arguments it is executed with.
 	private readonly Queue<object[]> steps = new Queue<object[]>();
