@@ -32,6 +32,10 @@ public class MatchGameTests : Play
 		int n = CS_GlobalMatchGame.gNumber;
 		Assert.InRange(n, 1, 10);
 		Assert.Equal("plate" + n, SpriteOf("HowManyPlate"));
+		Host.Click(Find("HelpButton"));
+		Host.Click(Find("GA1Button"));
+		Host.Click(Find("GA2Button"));
+		Assert.Equal(new[] { "play HelpButton: matchHelp", "play Globals: answerA1", "play Globals: answerA2" }, seen.Skip(seen.Count - 3));
 		AssertAt("Saucer", "SaucerDestination");
 		for (int a = 1; a <= 3; a++) AssertAt("A" + a, "Slot" + a);
 		Assert.Equal("number" + n, SpriteOf("A1"));

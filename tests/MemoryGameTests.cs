@@ -19,6 +19,8 @@ public class MemoryGameTests : Play
 	{
 		Load("MemoryGame");
 		Assert.Contains("trigger HelpPlate: trigger_show", seen);
+		Host.Click(Find("HelpButton"));
+		Assert.Equal("play HelpButton: memoryHelp", seen.Last());
 		Host.Click(Find("PlayButton"));
 		Host.Step();
 		Assert.Contains("trigger HelpPlate: trigger_hide", seen);

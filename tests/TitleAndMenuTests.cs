@@ -31,6 +31,30 @@ public class TitleAndMenuTests : Play
 	}
 
 	[Fact]
+	public void TitleToysAnswerTheirClicks()
+	{
+		Load("TitlePage");
+		Host.Click(Find("Bubble"));
+		Host.Step();
+		Assert.Contains("play Bubble: bubblePop", seen);
+		Assert.Equal(1, Count("PopEffect(Clone)"));
+		Host.Wait(0.25f);
+		Assert.Equal(0, Count("Bubble"));
+		Host.Wait(0.8f);
+		Assert.Equal(0, Count("PopEffect(Clone)"));
+
+		Host.Press(Find("Spaceship"));
+		Host.Release(Find("Spaceship"));
+		Assert.Equal(new[] { "play Spaceship: spaceshipShake", "trigger Spaceship: trigger_shake", "play Spaceship: spaceshipShake", "trigger Spaceship: trigger_idle" }, seen.Where(l => l.Contains("Spaceship")));
+		Host.Click(Find("FloatingAlien"));
+		Host.Click(Find("LGA"));
+		Host.Hover(Find("GNumber"));
+		Host.Leave(Find("GNumber"));
+		Assert.Equal(new[] { "play FloatingAlien: alienHello", "play LGA: lgaHello", "trigger GNumber: trigger_enter", "trigger GNumber: trigger_idle" }, seen.Skip(seen.Count - 4));
+		Assert.Equal(1920f, Find("Background").GetComponent<RectTransform>().sizeDelta.x);
+	}
+
+	[Fact]
 	public void SaucerShowsAfterFiveSecondsHumsWhenHoveredAndLeadsToTheMenu()
 	{
 		Load("TitlePage");
