@@ -39,7 +39,8 @@ namespace StandIn
 		static long frame;
 		static bool inFrame;
 
-		public static void Report(string line) { Listener?.Invoke(line); }
+		// What the scene builder or a copy sets up is not reported, only what changes afterwards.
+		public static void Report(string line) { if (quiet == 0) Listener?.Invoke(line); }
 
 		public static void AddScene(string name, Action build) { scenes[name] = build; }
 
@@ -100,7 +101,7 @@ namespace StandIn
 		internal static void Register(GameObject go)
 		{
 			objects.Add(go);
-			if (quiet == 0) Report("made " + go.name);
+			Report("made " + go.name);
 		}
 
 		internal static IEnumerable<GameObject> Tree(GameObject go)

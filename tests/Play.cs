@@ -14,11 +14,12 @@ using Xunit;
 public abstract class Play : IDisposable
 {
 	protected readonly List<string> seen = new List<string>();
+	readonly string prefs = Path.Combine(Path.GetTempPath(), "counting-game-tests", Guid.NewGuid() + ".txt");
 
 	protected Play()
 	{
 		Host.Reset();
-		Host.PrefsPath = Path.Combine(Path.GetTempPath(), "counting-game-tests", Guid.NewGuid() + ".txt");
+		Host.PrefsPath = prefs;
 		Host.DebugOut = TextWriter.Null;
 		Host.Listener = seen.Add;
 		Scenes.Register();
@@ -42,6 +43,8 @@ public abstract class Play : IDisposable
 
 	public void Dispose()
 	{
+		File.Delete(prefs);
+		File.Delete(prefs + ".next");
 		Assert.Empty(Host.Errors);
 		Host.Reset();
 	}
