@@ -43,8 +43,8 @@ public abstract class Play : IDisposable
 
 	public void Dispose()
 	{
-		File.Delete(prefs);
-		File.Delete(prefs + ".next");
+		foreach (string file in new[] { prefs, prefs + ".next" })
+			if (File.Exists(file)) File.Delete(file);
 		Assert.Empty(Host.Errors);
 		Host.Reset();
 	}
