@@ -18,9 +18,8 @@ namespace UnityEngine
 	public sealed class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = true; Host.Report("play " + name + ": " + clip?.name); }
-		public void Stop() { isPlaying = false; Host.Report("stop " + name + ": " + clip?.name); }
+		public void Play() { Host.Report("play " + name + ": " + clip?.name); }
+		public void Stop() { Host.Report("stop " + name + ": " + clip?.name); }
 		public void PlayOneShot(AudioClip oneShot) { Host.Report("play " + name + ": " + oneShot?.name); }
 	}
 

@@ -42,16 +42,13 @@ namespace UnityEngine
 	{
 		public Vector3 eulerAngles;
 		public static Quaternion identity { get { return new Quaternion(); } }
-		public static Quaternion Euler(Vector3 euler) { return new Quaternion { eulerAngles = euler }; }
 	}
 
 	public struct Color
 	{
 		public float r, g, b, a;
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-		public Color(float r, float g, float b) : this(r, g, b, 1f) { }
 		public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
-		public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
 	}
 
 	public static class Mathf

@@ -35,7 +35,8 @@ namespace UnityEngine
 		public static T Instantiate<T>(T original) where T : Object { return (T)Host.Copy(original, null, null); }
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Host.Copy(original, position, rotation); }
 		public static void Destroy(Object obj) { Destroy(obj, 0f); }
-		public static void Destroy(Object obj, float t) { Host.Destroy(obj as GameObject ?? (obj as Component)?.gameObject, t); }
+		// The scripts destroy whole GameObjects only.
+		public static void Destroy(Object obj, float t) { Host.Destroy(obj as GameObject, t); }
 		public static void DontDestroyOnLoad(Object obj)
 		{
 			GameObject go = obj as GameObject ?? ((Component)obj).gameObject;
@@ -56,7 +57,6 @@ namespace UnityEngine
 		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
@@ -140,7 +140,7 @@ namespace UnityEngine
 			get { return parentTransform == null ? localPosition : parentTransform.position + localPosition; }
 			set { localPosition = parentTransform == null ? value : value - parentTransform.position; }
 		}
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+		public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 		public Transform parent { get { return parentTransform; } set { SetParent(value); } }
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 
