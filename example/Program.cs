@@ -4,7 +4,6 @@
 // It prints what the stand-in reports, a run of the same line folded into one with a count.
 using System;
 using System.Globalization;
-using System.Linq;
 using StandIn;
 using UnityEngine;
 using UnityEngine.SceneManagement;
