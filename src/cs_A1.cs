@@ -528,6 +528,7 @@ public class CS_showHideQuitPanel : MonoBehaviour {
 public class MusicController : MonoBehaviour
 {
 	private AudioSource BGmusic;
+	private int pCondition;
 
 	void Awake ()
 	{
@@ -536,8 +537,13 @@ public class MusicController : MonoBehaviour
 
 	void Update (){
 		//Play BGmusic
-		if(globalCS.gMusicState == 0){
+		if(globalCS.gMusicState == 1 && pCondition == 0){
 			BGmusic.Play();
+			pCondition = 1;
+		}
+		if(globalCS.gMusicState == 0 && pCondition == 1){
+			BGmusic.Stop();
+			pCondition = 0;
 		}
 	}
 }

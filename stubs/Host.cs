@@ -96,6 +96,8 @@ namespace StandIn
 			List<Component> woken = toWake.ToList();
 			toWake.Clear();
 			foreach (Component c in woken) WakeNow(c);
+			// What a scene's Awake destroys goes before that scene's first frame: it never starts.
+			RemoveDue();
 		}
 
 		internal static void Register(GameObject go)
@@ -277,12 +279,17 @@ namespace StandIn
 				Resume(false);
 				Resume(true);
 				inFrame = false;
-				foreach (var pair in toDestroy.Where(p => p.Value <= Now + 1e-6).ToList())
-				{
-					toDestroy.Remove(pair);
-					Remove(pair.Key, true);
-				}
+				RemoveDue();
 				if (sceneToLoad != null) LoadPending();
+			}
+		}
+
+		static void RemoveDue()
+		{
+			foreach (var pair in toDestroy.Where(p => p.Value <= Now + 1e-6).ToList())
+			{
+				toDestroy.Remove(pair);
+				Remove(pair.Key, true);
 			}
 		}
 

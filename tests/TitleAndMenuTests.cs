@@ -114,16 +114,19 @@ public class TitleAndMenuTests : Play
 		Assert.Equal(new[] { "trigger SettingsBar: trigger_show", "trigger SettingsBar: trigger_hide" }, seen.Where(l => l.StartsWith("trigger SettingsBar")));
 
 		Image music = Find("MusicButton").GetComponent<Image>();
+		Assert.Equal(new[] { "play BGM: titleMusic" }, seen.Where(l => l.Contains("BGM")));
 		Host.Click(Find("MusicButton"));
-		Host.Step();
+		Host.Wait(1f);
 		Assert.Equal(0, globalCS.gMusicState);
 		Assert.Equal("musicOff", music.sprite.name);
 		Assert.Equal(0, PlayerPrefs.GetInt("MusicStateICC2"));
+		Assert.Equal(new[] { "play BGM: titleMusic", "stop BGM: titleMusic" }, seen.Where(l => l.Contains("BGM")));
 		Host.Click(Find("MusicButton"));
-		Host.Step();
+		Host.Wait(1f);
 		Assert.Equal(1, globalCS.gMusicState);
 		Assert.Equal("musicOn", music.sprite.name);
 		Assert.Equal(1, PlayerPrefs.GetInt("MusicStateICC2"));
+		Assert.Equal(new[] { "play BGM: titleMusic", "stop BGM: titleMusic", "play BGM: titleMusic" }, seen.Where(l => l.Contains("BGM")));
 
 		Host.Click(Find("QuitButton"));
 		Host.Step();
@@ -165,5 +168,6 @@ public class TitleAndMenuTests : Play
 		Load("TitlePage");
 		Assert.Equal(1, Count("BGM"));
 		Assert.Same(bgm, Find("BGM"));
+		Assert.Single(seen, "play BGM: titleMusic");
 	}
 }
