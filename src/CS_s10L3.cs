@@ -20,18 +20,14 @@ public class CS_s10L3 : MonoBehaviour {
     }
 
     void Update () {
-        // Unlike its sibling LEDs, the reset to 0 is only seen while gNumber is 10.
-        if (CS_GlobalMatchGame.gNumber == 10) {
+        if (CS_GlobalMatchGame.gNumber == 10 && CS_GlobalMatchGame.gCountNumber == 3 && pCondition == 0) {
+            Invoke("count", 1f);
+            pCondition = 1;
+        }
 
-            if (CS_GlobalMatchGame.gCountNumber == 3 && pCondition == 0) {
-                Invoke("count", 1f);
-                pCondition = 1;
-            }
-
-            if (CS_GlobalMatchGame.gCountNumber == 0) {
-                sr.enabled = false;
-                pCondition = 0;
-            }
+        if (CS_GlobalMatchGame.gCountNumber == 0) {
+            sr.enabled = false;
+            pCondition = 0;
         }
     }
 

@@ -180,10 +180,10 @@ public class cs_A3 : MonoBehaviour {
 	void Update () {
 		
 		
-		// The state stays at 1 here, so a new value is drawn on every frame until gA3State
-		// changes.
+		// State 1 picks the wrong answer once, then moves to 2, as in cs_A2.
 		if(CS_GlobalMatchGame.gA3State == 1){
 			assignWrongAnswer();
+			CS_GlobalMatchGame.gA3State = 2;
 		}
 		
 		if(CS_GlobalMatchGame.gA3State == 10){

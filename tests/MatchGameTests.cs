@@ -29,6 +29,7 @@ public class MatchGameTests : Play
 	{
 		Random.InitState(7);
 		StartRound();
+		Assert.Single(seen, l => l.StartsWith("sprite A3:"));
 		int n = CS_GlobalMatchGame.gNumber;
 		Assert.InRange(n, 1, 10);
 		Assert.Equal("plate" + n, SpriteOf("HowManyPlate"));
@@ -53,6 +54,18 @@ public class MatchGameTests : Play
 		Assert.Equal(2, CS_GlobalMatchGame.gGameState);
 		AssertAt("Saucer", "SaucerDestination");
 		Assert.False(Find("Item" + n + "_1").GetComponent<SpriteRenderer>().enabled);
+	}
+
+	[Fact]
+	public void AfterARoundOfTenTheNextRoundShowsNoneOfItsItems()
+	{
+		Random.InitState(7);
+		StartRound();
+		CS_GlobalMatchGame.gNumber = 10;
+		Host.Drag(Find("A1"), Find("Saucer"));
+		Host.Wait(14f);
+		Assert.NotEqual(10, CS_GlobalMatchGame.gNumber);
+		Assert.All(Enumerable.Range(1, 10), k => Assert.False(Find("Item10_" + k).GetComponent<SpriteRenderer>().enabled, "Item10_" + k + " is shown"));
 	}
 
 	[Fact]
