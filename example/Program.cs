@@ -94,8 +94,10 @@ public static class Program
 		Image image = go.GetComponent<Image>();
 		Text text = go.GetComponent<Text>();
 		Sprite sprite = sr != null ? sr.sprite : image != null ? image.sprite : null;
+		float alpha = sr != null ? sr.color.a : image != null ? image.color.a : 1f;
 		return path + " " + go.transform.position + (go.activeInHierarchy ? " active" : " inactive")
 			+ (sr != null ? (sr.enabled ? " shown" : " hidden") : "")
+			+ (alpha < 1f ? " alpha=" + alpha.ToString(CultureInfo.InvariantCulture) : "")
 			+ (sprite != null ? " sprite=" + sprite.name : "")
 			+ (text != null ? " text=\"" + text.text + "\"" : "");
 	}

@@ -19,7 +19,7 @@ namespace StandIn
 		public static double Now { get; private set; }
 		public static string SceneName { get; private set; }
 		public static bool Quitting { get; internal set; }
-		public static string PrefsPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "counting-game", "prefs.txt");
+		public static string PrefsPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "counting-game", "prefs.txt");
 		public static TextWriter DebugOut = Console.Error;
 		public static Action<string> Listener;
 		// Exceptions thrown by the scripts: logged and kept, and the frame goes on, as in Unity.
@@ -337,6 +337,7 @@ namespace StandIn
 
 		public static void Click(GameObject go)
 		{
+			if (!go.activeInHierarchy) return;
 			Press(go);
 			Release(go);
 			foreach (IPointerClickHandler handler in go.GetComponents<IPointerClickHandler>())
