@@ -163,7 +163,6 @@ public static class Scenes
 		help.GetComponent<Button>().onClick.AddListener(help.GetComponent<CS_HelpResponder>().MatchVoiceHelp);
 		Buggy();
 		GameObject[] slots = { Obj("Slot1", -6.16f, 2.21f), Obj("Slot2", -6.16f, 0f), Obj("Slot3", -6.16f, -2.21f) };
-		Obj("QuestionMaster", 0f, 0f, typeof(CS_MatchGameQM)).GetComponent<CS_MatchGameQM>().Slots = slots;
 		GameObject saucer = Sounds(Obj("Saucer", 6f, 0f, typeof(SpriteRenderer), typeof(Collider2D), typeof(Rigidbody2D), typeof(cs_saucer)), "saucerFly", "saucerHome", "saucerHum");
 		cs_saucer fly = saucer.GetComponent<cs_saucer>();
 		fly.saucerDestination = Obj("SaucerDestination", 2f, 0f, typeof(Collider2D)).transform;
@@ -178,6 +177,9 @@ public static class Scenes
 			select.returnPoint = slots[a - 1].transform;
 			select.saucer = saucer.transform;
 		}
+		// Made after the answers, so that they see their state 0 at a round's end before the next
+		// round sets 1.
+		Obj("QuestionMaster", 0f, 0f, typeof(CS_MatchGameQM)).GetComponent<CS_MatchGameQM>().Slots = slots;
 		Transform howMany = Obj("HowmanyLocation", 0f, -1.5f).transform;
 		for (int n = 1; n <= 10; n++)
 		{

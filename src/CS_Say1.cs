@@ -27,9 +27,9 @@ public class CS_Say1 : MonoBehaviour
             audio1.Play();
             CS_GlobalMatchGame.gSaucerState = 6;
         }
-        // This runs every frame while the state stays 6, so StartCounting may be queued more than
-        // once before it changes the state.
-        if (CS_GlobalMatchGame.gSaucerState == 6)
+        // Queues one call while the state is 6; IsInvoking keeps it from being queued again on
+        // each later frame before StartCounting moves the state on.
+        if (CS_GlobalMatchGame.gSaucerState == 6 && !IsInvoking("StartCounting"))
         {
             Invoke("StartCounting", 1f);
         }

@@ -24,9 +24,9 @@ public class CS_Say4 : MonoBehaviour
             audio1.Play();
             CS_GlobalMatchGame.gSaucerState = 6;
         }
-        // Queues a call on every frame in state 6 until StartCounting moves the state on, so
-        // several calls can run.
-        if (CS_GlobalMatchGame.gSaucerState == 6)
+        // Queues one call while the state is 6; IsInvoking keeps it from being queued again on
+        // each later frame before StartCounting moves the state on.
+        if (CS_GlobalMatchGame.gSaucerState == 6 && !IsInvoking("StartCounting"))
         {
             Invoke("StartCounting", 1f);
         }

@@ -51,10 +51,11 @@ public class CS_moveBuggyToCenter : MonoBehaviour {
 
 
     /// <summary>
-    /// A click sends the buggy to destination2, hides the help plate and starts the question after
-    /// 1.5 seconds.
+    /// The first click sends the buggy to destination2, hides the help plate and starts the
+    /// question after 1.5 seconds; later clicks do nothing.
     /// </summary>
     void OnMouseDown() {
+        if (CS_GlobalMatchGame.gBuggyState == 1) return;
         CS_GlobalMatchGame.gBuggyState = 1;
         CS_GlobalMatchGame.gHelpPlateState = 2;
         Invoke("startQuestion", 1.5f);

@@ -38,7 +38,7 @@ public class CS_say6 : MonoBehaviour
         }
 
         // (WAIT COMMAND) gameObject counting will start a bit later
-        if (CS_GlobalMatchGame.gSaucerState == 6)
+        if (CS_GlobalMatchGame.gSaucerState == 6 && !IsInvoking("StartCounting"))
         {
             Invoke("StartCounting", 1f);
         }

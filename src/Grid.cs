@@ -27,7 +27,7 @@ public class Grid : MonoBehaviour {
 		float dy = 40f;
 		// Total span including gaps; the start values centre the block on this transform.
 		float width = this.width * cardPrefab.width + (this.width - 1) * dx;
-		float height = this.height * cardPrefab.height + (this.height - 1) * dx;
+		float height = this.height * cardPrefab.height + (this.height - 1) * (dx + dy);
 		float startX = transform.position.x - width * 0.5f;
 		float startY = transform.position.y - height * 0.5f;
 		for (int x = 0; x < this.width; x++) {

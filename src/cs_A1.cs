@@ -19,7 +19,7 @@ public class cs_A1 : MonoBehaviour {
 	private SpriteRenderer sr;
 	/// <summary>
 	/// Set to 1 once the arrival sound has played for this activation, and cleared while out of
-	/// Range.
+	/// Range or idle.
 	/// </summary>
 	private int pCondition; 
 	private AudioSource audio1;
@@ -46,24 +46,24 @@ public class cs_A1 : MonoBehaviour {
 				// per frame.
 				CurrentSpeed = ChaseSpeed * Time.deltaTime;
 				transform.position = Vector3.MoveTowards(transform.position, slot.position,CurrentSpeed);
+
+				if(pCondition == 0){
+					audio1.Play();
+					pCondition = 1;
+				}
 			}else{
 				//Reset Condition Play SFX Once only
 				pCondition=0;
 			}
+		}
 
-			if(pCondition == 0){
-				audio1.Play();
-				pCondition = 1;
-			}
+		if(CS_GlobalMatchGame.gA1State == 0){
+			pCondition = 0;
+		}
 
-			if(CS_GlobalMatchGame.gA1State == 0){
-				pCondition = 0;
-			}
-
-			// Returns the sprite to its start point off the left edge whenever the saucer is idle.
-			if(CS_GlobalMatchGame.gSaucerState == 0 || CS_GlobalMatchGame.gA1State == 0){
-				gameObject.transform.position = new Vector3(-15.79F,1.96F, 0);
-			}
+		// Returns the sprite to its start point off the left edge whenever the saucer is idle.
+		if(CS_GlobalMatchGame.gSaucerState == 0 || CS_GlobalMatchGame.gA1State == 0){
+			gameObject.transform.position = new Vector3(-15.79F,1.96F, 0);
 		}
 
 
@@ -400,7 +400,7 @@ public class cs_say5 : MonoBehaviour {
 			CS_GlobalMatchGame.gSaucerState = 6;
 		}
 
-		if(CS_GlobalMatchGame.gSaucerState == 6){
+		if(CS_GlobalMatchGame.gSaucerState == 6 && !IsInvoking("StartCounting")){
 			Invoke("StartCounting", 1F);
 		}
 

@@ -211,6 +211,8 @@ namespace StandIn
 			invokes.Add(new Pending { owner = owner, method = method, due = Now + seconds });
 		}
 
+		internal static bool Waiting(MonoBehaviour owner, string method) { return invokes.Any(p => p.owner == owner && p.method == method); }
+
 		internal static Coroutine Run(MonoBehaviour owner, IEnumerator routine)
 		{
 			Advance(new Pending { owner = owner, routine = routine });

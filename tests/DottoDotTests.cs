@@ -59,6 +59,9 @@ public class DottoDotTests : Play
 		ClickDots(3, 1, 1);
 		ClickDots(3, 1, 1);
 		ClickDots(3, 3, 3);
+		Host.Click(Find("Buggy"));
+		Host.Wait(1.6f);
+		Assert.Equal(3, CS_GlobalDorGame.gDotImageId);
 		Assert.Equal(1, CS_GlobalDorGame.gDotNumberCount);
 		Assert.Equal(new[] { "play Dot1: dot1" }, seen.Where(l => l.Contains(": dot")));
 	}

@@ -54,6 +54,7 @@ public class MatchGameTests : Play
 		Assert.Equal(2, CS_GlobalMatchGame.gGameState);
 		AssertAt("Saucer", "SaucerDestination");
 		Assert.False(Find("Item" + n + "_1").GetComponent<SpriteRenderer>().enabled);
+		Assert.Equal(2, seen.Count(l => l == "play A1: bubbleMove"));
 	}
 
 	[Fact]
