@@ -41,6 +41,7 @@ public class CS_S2L1 : MonoBehaviour
 		if(CS_GlobalMatchGame.gCountNumber == 0 )
 		{
 			// gCountNumber set to 0 hides the item and rearms it for the next round.
+			CancelInvoke("count");
 			sr.enabled = false;
 			pCondition = 0;
 		}

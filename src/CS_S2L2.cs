@@ -40,6 +40,7 @@ public class CS_S2L2 : MonoBehaviour
 		//----
 		if(CS_GlobalMatchGame.gCountNumber == 0 )
 		{
+			CancelInvoke("count");
 			sr.enabled = false;
 			pCondition = 0;
 		}

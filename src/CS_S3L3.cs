@@ -40,6 +40,7 @@ public class CS_S3L3 : MonoBehaviour
 		//----
 		if(CS_GlobalMatchGame.gCountNumber == 0 )
 		{
+			CancelInvoke("count");
 			sr.enabled = false;
 			pCondition = 0;
 		}

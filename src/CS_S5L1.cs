@@ -41,6 +41,7 @@ public class CS_S5L1 : MonoBehaviour
 		if(CS_GlobalMatchGame.gCountNumber == 0 )
 		{
 			// Resets on 0 so the item can be counted again next round.
+			CancelInvoke("count");
 			sr.enabled = false;
 			pCondition = 0;
 		}

@@ -31,6 +31,7 @@ public class CS_S5L5 : MonoBehaviour
         // A count of 0 resets the lesson, so the sprite hides and the one-shot guard rearms.
         if(CS_GlobalMatchGame.gCountNumber == 0)
         {
+            CancelInvoke("count");
             sr.enabled = false;
             pCondition = 0;
         }

@@ -30,6 +30,7 @@ public class CS_s10L1 : MonoBehaviour {
 
         // Setting the count back to 0 turns the LED off and rearms it.
         if (CS_GlobalMatchGame.gCountNumber == 0) {
+            CancelInvoke("count");
             sr.enabled = false;
             pCondition = 0;
         }

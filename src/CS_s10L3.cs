@@ -26,6 +26,7 @@ public class CS_s10L3 : MonoBehaviour {
         }
 
         if (CS_GlobalMatchGame.gCountNumber == 0) {
+            CancelInvoke("count");
             sr.enabled = false;
             pCondition = 0;
         }

@@ -28,6 +28,7 @@ public class CS_s10L9 : MonoBehaviour {
         }
 
         if (CS_GlobalMatchGame.gCountNumber == 0) {
+            CancelInvoke("count");
             sr.enabled = false;
             pCondition = 0;
         }

@@ -27,6 +27,7 @@ public class CS_s6L5 : MonoBehaviour {
         }
 
         if (CS_GlobalMatchGame.gCountNumber == 0) {
+            CancelInvoke("count");
             sr.enabled = false;
             pCondition = 0;
         }

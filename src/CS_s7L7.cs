@@ -35,6 +35,7 @@ public class CS_s7L7 : MonoBehaviour
 
         if (CS_GlobalMatchGame.gCountNumber == 0)
         {
+            CancelInvoke("count");
             sr.enabled = false;
 
             pCondition = 0;

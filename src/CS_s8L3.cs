@@ -36,6 +36,7 @@ public class CS_s8L3 : MonoBehaviour
         // Count 0 resets: hide and rearm.
         if (CS_GlobalMatchGame.gCountNumber == 0)
         {
+            CancelInvoke("count");
             sr.enabled = false;
 
             pCondition = 0;

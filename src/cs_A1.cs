@@ -271,6 +271,7 @@ public class cs_s1_L1 : MonoBehaviour {
 
 		//When for select next level, remove number from screen
 		if(CS_GlobalMatchGame.gCountNumber == 0){
+			CancelInvoke("count");
 			sr.enabled = false;
 			pCondition = 0;
 		}

@@ -213,6 +213,8 @@ namespace StandIn
 
 		internal static bool Waiting(MonoBehaviour owner, string method) { return invokes.Any(p => p.owner == owner && p.method == method); }
 
+		internal static void Cancel(MonoBehaviour owner, string method) { invokes.RemoveAll(p => p.owner == owner && p.method == method); }
+
 		internal static Coroutine Run(MonoBehaviour owner, IEnumerator routine)
 		{
 			Advance(new Pending { owner = owner, routine = routine });

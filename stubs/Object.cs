@@ -123,6 +123,7 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time) { Host.Later(this, methodName, time); }
 		public bool IsInvoking(string methodName) { return Host.Waiting(this, methodName); }
+		public void CancelInvoke(string methodName) { Host.Cancel(this, methodName); }
 		public Coroutine StartCoroutine(IEnumerator routine) { return Host.Run(this, routine); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine((IEnumerator)Host.Send(this, methodName)); }
 	}
