@@ -14,7 +14,7 @@ public class Game : MonoBehaviour {
 
 
 	public List<int> foundIds;
-	private bool interruptCilck = false;
+	private bool interruptClick = false;
 	private Card candidateCard = null;
 
 	private void Awake() {
@@ -37,8 +37,8 @@ public class Game : MonoBehaviour {
 
 	internal void clickCard(Card card) {
 		// Ignores taps on matched or face-up cards, and while another flip is being resolved.
-		if (!card.hidden && !interruptCilck && !card.frontSide) {
-			interruptCilck = true;
+		if (!card.hidden && !interruptClick && !card.frontSide) {
+			interruptClick = true;
 			audio.playTap();
 			card.swap (onSwap);
 		}
@@ -77,7 +77,7 @@ public class Game : MonoBehaviour {
 			candidateCard = null;
 		}
 		// Clicks reopen only after the pair is resolved, including the wait.
-		interruptCilck = false;
+		interruptClick = false;
 		yield return null;
 	}
 

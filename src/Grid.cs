@@ -69,7 +69,7 @@ public class Grid : MonoBehaviour {
 		// Walks backwards so RemoveAt does not shift entries still to visit.
 		for (int i = cardList.Count - 1; i >= 0; i--) {
 			Card card = cardList[i];
-			cardList.RemoveAt(i);;
+			cardList.RemoveAt(i);
 			Destroy(card.gameObject);
 		}
 	}
